@@ -13,3 +13,4 @@ using System.Runtime.CompilerServices;
 [assembly: AssemblyTrademark("")]
 [assembly: AssemblyCulture("")]
 [assembly: AssemblyVersion("1.0.5.0")]
+[assembly: log4net.Config.XmlConfigurator(Watch = false)]
