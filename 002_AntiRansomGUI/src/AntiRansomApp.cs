@@ -67,7 +67,9 @@ namespace AntiRansomGUI
 			// the identity running this process.
 			WindowsIdentity myidentity = WindowsIdentity.GetCurrent();
 			string userName = myidentity.Name;
-			string userSID = myidentity.User.Value;
+			string userSID;
+			try { userSID = myidentity.User.Value; }
+			catch ( NotImplementedException ) { userSID = ""; }	// Mono has no SIDs
 
 			log.DebugFormat( "Connect as User: '{0}' wit SID={1}", userName, userSID ); 
 
@@ -115,9 +117,7 @@ namespace AntiRansomGUI
 
 		public string GetInstallationId()
 		{
-			// Read and write use keys that differ in case; the value generated here is returned
-			// either way, but a new one may be made on each call.
-			string installationId = RegistrySettings.GetValue( "InstallationID", "");
+			string installationId = RegistrySettings.GetValue( "InstallationId", "");
 			if ( installationId == "" )
 			{
 				installationId = Guid.NewGuid().ToString();
@@ -281,7 +281,7 @@ namespace AntiRansomGUI
 			PathRule rule = new PathRule() 
 			{ 
 				RuleId		= Guid.NewGuid().ToString("B"),
-				RuleType	= RuleType.PROGRAM_HASH,
+				RuleType	= RuleType.Unrestricted,
 				ItemData	= filename,
 				Description	= "SOLTERIX ANTI RANSOM Installer",	
 				Temporary	= temporary

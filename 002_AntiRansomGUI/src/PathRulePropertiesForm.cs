@@ -15,8 +15,8 @@ namespace AntiRansomGUI
 
         private RuleType GetRuleType()
         {
-            // Index 0 is the first designer item; any other index, including -1, yields Deny.
-            return ((this.ruleTypeComboBox.SelectedIndex == 0) ? RuleType.Allow : RuleType.Deny);
+            // Index 0 is the first designer item, "Zulassen"; any other index, including -1, yields Disallowed.
+            return ((this.ruleTypeComboBox.SelectedIndex == 0) ? RuleType.Unrestricted : RuleType.Disallowed);
         }
 
         private string GetPath()
@@ -53,7 +53,7 @@ namespace AntiRansomGUI
 
         private void PathRulePropertiesForm_Load(object sender, EventArgs e)
         {
-            // Defaults to Allow; otherwise the index starts at -1, which maps to Deny.
+            // Defaults to Unrestricted; otherwise the index starts at -1, which maps to Disallowed.
             this.ruleTypeComboBox.SelectedIndex = 0;
         }
     }

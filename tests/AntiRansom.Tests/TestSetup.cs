@@ -28,11 +28,11 @@ public class TestSetup
     }
 
     /// <summary>
-    /// Waits up to ten seconds for the condition.
+    /// Waits up to ten seconds, or the milliseconds given, for the condition.
     /// </summary>
-    public static bool WaitFor(Func<bool> condition)
+    public static bool WaitFor(Func<bool> condition, int milliseconds = 10000)
     {
-        for (var i = 0; i < 100 && !condition(); i++)
+        for (var i = 0; i < milliseconds / 100 && !condition(); i++)
             Thread.Sleep(100);
         return condition();
     }
