@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -165,5 +167,205 @@ public class GuiTests
 
         Assert.IsTrue(TestSetup.WaitFor(() => !AntiRansomApp.Instance.IsDirty && AntiRansomApp.Instance.IsProtectionActive));
         Assert.IsFalse(Ui(() => applyTile.Visible));
+    }
+
+    [Test, Order(4)]
+    public void PathRulesAreAddedInTheDialogAndRemoved()
+    {
+        var view = View<PathRulesControl>();
+        Click(Find<Button>("pathRulesTile"));
+        var list = Find<ListView>("listView", view);
+        var count = Ui(() => list.Items.Count);
+        AddPathRuleInDialog(@"C:\Users\*.exe", 1);
+        AddPathRuleInDialog(@"C:\Tools\*.exe", 0);
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => list.Items.Count) == count + 2));
+
+        Assert.AreEqual(new[] { "Verweigern", "Zulassen" }, Ui(() => list.Items.Cast<ListViewItem>().Skip(count).Select(i => i.Text).ToArray()));
+        Assert.AreEqual(RuleType.Disallowed, DatabaseManager.Instance.GetPathRule(ItemId(list, count)).RuleType);
+        Assert.AreEqual(RuleType.Unrestricted, DatabaseManager.Instance.GetPathRule(ItemId(list, count + 1)).RuleType);
+
+        AddPathRuleInDialog(@"c:\users\*.EXE", 1);
+        Answer("Fehler", "OK");
+        Assert.AreEqual(count + 2, Ui(() => list.Items.Count));
+
+        var removedId = ItemId(list, count);
+        Ui(() => list.Items[count].Selected = true);
+        Click(Find<Button>("removeButton", view));
+        Answer("Bestätigung", "Yes");
+
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => list.Items.Count) == count + 1));
+        Assert.IsNull(DatabaseManager.Instance.GetPathRule(removedId));
+    }
+
+    private static long ItemId(ListView list, int index)
+    {
+        return Ui(() => ((PathRule)list.Items[index].Tag).Id);
+    }
+
+    private static void AddPathRuleInDialog(string path, int typeIndex)
+    {
+        Click(Find<Button>("addButton", View<PathRulesControl>()));
+        var dialog = WaitForForm("Pfad Richtlinie");
+        var typeBox = (ComboBox)Ui(() => dialog.Controls.Find("ruleTypeComboBox", false)[0]);
+        // Set again until the dialog's Load, which selects the first type, has run.
+        Assert.IsTrue(TestSetup.WaitFor(() =>
+        {
+            Ui(() => dialog.Controls.Find("pathTextBox", false)[0].Text = path);
+            Ui(() => typeBox.SelectedIndex = typeIndex);
+            Thread.Sleep(200);
+            return Ui(() => typeBox.SelectedIndex) == typeIndex;
+        }));
+        Answer("Pfad Richtlinie", "OK");
+    }
+
+    [Test, Order(5)]
+    public void ProgramsAreAllowedByHashAndRemoved()
+    {
+        var view = View<HashRulesControl>();
+        Click(Find<Button>("hashRulesTile"));
+        var list = Find<ListView>("listView", view);
+        var programs = new[] { "one.exe", "two.exe" }.Select(name => Path.Combine(TestSetup.TempFolder, name)).ToArray();
+        File.WriteAllText(programs[0], "one");
+        File.WriteAllText(programs[1], "two");
+
+        foreach (var program in programs)
+            Ui(() => { view.AllowProgram(program); return 0; });
+
+        Assert.AreEqual(new[] { "one.exe", "two.exe" }, Ui(() => list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()));
+        Assert.AreEqual("F97C5D29941BFB1B2FDAB0874906AB82", Ui(() => list.Items[0].SubItems[2].Text));
+        Assert.AreEqual(new[] { "+XxdKZQb+xsv2rCHSQargg==", "uKn3Fdu2T9XFbneDxoIKYQ==" }, DatabaseManager.Instance.GetHashRules().Select(r => r.HashBase64));
+
+        form.BeginInvoke(new Action(() => view.AllowProgram(programs[0])));
+        Answer("Fehler", "OK");
+        Ui(() => list.Items[0].Selected = true);
+        Click(Find<Button>("removeButton", view));
+        Answer("Bestätigung", "Yes");
+
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => list.Items.Count) == 1));
+        Assert.AreEqual(new[] { "two.exe" }, DatabaseManager.Instance.GetHashRules().Select(r => r.Description));
+    }
+
+    [Test, Order(6)]
+    public void BlockedProgramsAreListedOnceAndCounted()
+    {
+        var view = View<BlockedApplicationsControl>();
+        var tile = Find<MetroFramework.Controls.MetroTile>("blockedAppsTile");
+        foreach (var program in new[] { "/tmp/a.exe", "/tmp/b.exe", "/tmp/a.exe", "/tmp/c.exe" })
+            File.AppendAllText(policyLogFile, "explorer.exe (PID = 1) identified " + program + " as Disallowed using path rule, Guid = {0}\r\n");
+
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => tile.TileCount) == 3));
+        Assert.AreEqual(3, Ui(() => view.Count));
+        Assert.IsTrue(Ui(() => view.Visible));
+        Assert.AreEqual("/tmp/c.exe", BalloonText());
+
+        var list = Find<ListView>("listView", view);
+        Ui(() => list.Items[0].Selected = true);
+        Click(Find<Button>("removeButton", view));
+
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => tile.TileCount) == 2));
+        Assert.AreEqual(new[] { "/tmp/b.exe", "/tmp/c.exe" }, Ui(() => list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray()));
+    }
+
+    [Test, Order(7)]
+    public void ServiceLossShowsTheWaitingPanelUntilItIsBack()
+    {
+        host.Dispose();
+
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => Find<Control>("waitingForConnectionPanel").Visible)));
+        Assert.AreEqual("Status: Keine Verbindung zum Dienst", Ui(() => form.Text));
+
+        host = AntiRansom.Service.Program.Start("http://127.0.0.1:4700/", databaseFile, policyLogFile);
+
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => Find<Control>("tilePanel").Visible)));
+        Assert.IsFalse(Ui(() => Find<Control>("waitingForConnectionPanel").Visible));
+    }
+
+    [Test, Order(8)]
+    public void UpdateAtStartTellsOfANewerVersionAndInstallsIt()
+    {
+        var view = View<UpdateControl>();
+        Click(Find<Button>("updateTile"));
+        using (var server = new UpdateServer("9.9.9.9"))
+        {
+            Ui(() => { view.CheckForUpdate(true); return 0; });
+
+            Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => Find<Control>("latestVersionLabel", view).Text) == "Verfügbare Version: 9.9.9.9"));
+            Assert.AreEqual("Installierte Version: 1.0.5.0", Ui(() => Find<Control>("currentVersionLabel", view).Text));
+            Assert.AreEqual("SOLTERIX ANTI RANSOM 9.9.9.9 ist verfügbar.", BalloonText());
+            var id = AntiRansomApp.Instance.GetInstallationId();
+            Assert.AreEqual(id, AntiRansomApp.Instance.GetInstallationId());
+            Assert.AreEqual(id, RegistrySettings.GetValue("InstallationId", ""));
+            Assert.AreEqual(id, server.InstallationId);
+
+            Click(Find<Button>("installButton", view));
+            AnswerIfShown("Fehler", "OK");
+
+            var rule = DatabaseManager.Instance.GetTemporaryPathRules().Single();
+            Assert.AreEqual(Path.Combine(Path.GetTempPath(), "AntiRansomSetup.exe"), rule.ItemData);
+            Assert.AreEqual(RuleType.Unrestricted, rule.RuleType);
+            Assert.AreEqual("installer", File.ReadAllText(rule.ItemData));
+        }
+    }
+
+    [Test, Order(9)]
+    public void UpdateCheckByButtonReportsNoUpdateAndFailure()
+    {
+        var view = View<UpdateControl>();
+        using (new UpdateServer("1.0.5.0"))
+        {
+            Click(Find<Button>("checkButton", view));
+            Answer("Information", "OK");
+            Assert.AreEqual("SOLTERIX ANTI RANSOM ist auf dem neuesten Stand.", Ui(() => Find<Control>("statusLabel", view).Text));
+        }
+
+        Click(Find<Button>("checkButton", view));
+        Answer("Fehler", "OK");
+        Assert.AreEqual("Die Prüfung auf Aktualisierungen ist fehlgeschlagen.", Ui(() => Find<Control>("statusLabel", view).Text));
+    }
+
+    /// <summary>
+    /// Answers the update check with the given version and serves a placeholder installer.
+    /// </summary>
+    private class UpdateServer : IDisposable
+    {
+        private readonly HttpListener listener = new HttpListener();
+
+        public string InstallationId { get; private set; }
+
+        public UpdateServer(string version)
+        {
+            listener.Prefixes.Add("http://127.0.0.1:4713/");
+            listener.Start();
+            new Thread(() =>
+            {
+                HttpListenerContext context;
+                while ((context = NextRequest()) != null)
+                {
+                    var isCheck = context.Request.Url.AbsolutePath == "/update";
+                    if (isCheck)
+                        InstallationId = context.Request.QueryString["id"];
+                    var body = Encoding.UTF8.GetBytes(isCheck ? version + "\r\nhttp://127.0.0.1:4713/AntiRansomSetup.exe\r\n" : "installer");
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        private HttpListenerContext NextRequest()
+        {
+            try
+            {
+                return listener.GetContext();
+            }
+            catch (HttpListenerException)
+            {
+                return null;
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
     }
 }
