@@ -28,11 +28,15 @@ namespace AntiRansom
         }
 
         /// <summary>
-        /// Opens the address with the program the system has for it.
+        /// Opens the address with the program the system has for it: the shell on Windows,
+        /// xdg-open elsewhere.
         /// </summary>
         public static void OpenUrl(string url)
         {
-            Process.Start(url);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                Process.Start(url);
+            else
+                Process.Start("xdg-open", url);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -367,5 +368,25 @@ public class GuiTests
         {
             listener.Close();
         }
+    }
+
+    [Test, Order(10)]
+    public void HelpAndAdvertiseAddressesOpenWithTheSystemHandler()
+    {
+        // A stand-in for xdg-open, the system's handler, that notes each address.
+        var opened = Path.Combine(TestSetup.TempFolder, "opened.txt");
+        var bin = Directory.CreateDirectory(Path.Combine(TestSetup.TempFolder, "bin")).FullName;
+        File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+        Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+
+        Click(Find<Button>("helpTile"));
+        StringAssert.StartsWith("SOLTERIX ANTI RANSOM", Ui(() => Find<TextBox>("helpTextBox").Text));
+        Click(Find<Button>("onlineHelpButton"));
+        Ui(() => { ((ToolStripMenuItem)Field("helpToolStripMenuItem")).PerformClick(); return 0; });
+        form.BeginInvoke(new Action(() => Find<Control>("seLogoPictureBox").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find<Control>("seLogoPictureBox"), new object[] { EventArgs.Empty })));
+
+        Assert.IsTrue(TestSetup.WaitFor(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 3));
+        Assert.AreEqual(new[] { "https://antiransom.example/help/", "https://antiransom.example/help/", "https://www.partner-two.example/" }, File.ReadAllLines(opened));
     }
 }
