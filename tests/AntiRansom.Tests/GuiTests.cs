@@ -274,6 +274,7 @@ public class GuiTests
 
         Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => Find<Control>("waitingForConnectionPanel").Visible)));
         Assert.AreEqual("Status: Keine Verbindung zum Dienst", Ui(() => form.Text));
+        Assert.AreEqual("Keine Verbindung zum Dienst!", BalloonText());
 
         host = AntiRansom.Service.Program.Start("http://127.0.0.1:4700/", databaseFile, policyLogFile);
 
@@ -282,6 +283,17 @@ public class GuiTests
     }
 
     [Test, Order(8)]
+    public void ClosingHidesTheWindowToTheTray()
+    {
+        form.BeginInvoke(new Action(form.Close));
+        AnswerIfShown("Änderungen übernehmen", "No");
+        Assert.IsTrue(TestSetup.WaitFor(() => !Ui(() => form.Visible)));
+
+        Ui(() => { ((ToolStripMenuItem)Field("showToolStripMenuItem")).PerformClick(); return 0; });
+        Assert.IsTrue(Ui(() => form.Visible));
+    }
+
+    [Test, Order(9)]
     public void UpdateAtStartTellsOfANewerVersionAndInstallsIt()
     {
         var view = View<UpdateControl>();
@@ -308,7 +320,7 @@ public class GuiTests
         }
     }
 
-    [Test, Order(9)]
+    [Test, Order(10)]
     public void UpdateCheckByButtonReportsNoUpdateAndFailure()
     {
         var view = View<UpdateControl>();
@@ -370,7 +382,7 @@ public class GuiTests
         }
     }
 
-    [Test, Order(10)]
+    [Test, Order(11)]
     public void HelpAndAdvertiseAddressesOpenWithTheSystemHandler()
     {
         // A stand-in for xdg-open, the system's handler, that notes each address.
