@@ -84,7 +84,7 @@ public class GuiTests
     private static Form WaitForForm(string title)
     {
         Form dialog = null;
-        Assert.IsTrue(TestSetup.WaitFor(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title))) != null), "no window '{0}'", title);
+        Assert.IsTrue(TestSetup.WaitFor(() => (dialog = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title && f.Visible))) != null), "no window '{0}'", title);
         return dialog;
     }
 
@@ -178,6 +178,7 @@ public class GuiTests
         var list = Find<ListView>("listView", view);
         var count = Ui(() => list.Items.Count);
         AddPathRuleInDialog(@"C:\Users\*.exe", 1);
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => list.Items.Count) == count + 1));
         AddPathRuleInDialog(@"C:\Tools\*.exe", 0);
         Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => list.Items.Count) == count + 2));
 
@@ -208,14 +209,10 @@ public class GuiTests
         Click(Find<Button>("addButton", View<PathRulesControl>()));
         var dialog = WaitForForm("Pfad Richtlinie");
         var typeBox = (ComboBox)Ui(() => dialog.Controls.Find("ruleTypeComboBox", false)[0]);
-        // Set again until the dialog's Load, which selects the first type, has run.
-        Assert.IsTrue(TestSetup.WaitFor(() =>
-        {
-            Ui(() => dialog.Controls.Find("pathTextBox", false)[0].Text = path);
-            Ui(() => typeBox.SelectedIndex = typeIndex);
-            Thread.Sleep(200);
-            return Ui(() => typeBox.SelectedIndex) == typeIndex;
-        }));
+        // The dialog's Load selects the first type; the fields are set after it.
+        Assert.IsTrue(TestSetup.WaitFor(() => Ui(() => typeBox.SelectedIndex) == 0));
+        Ui(() => dialog.Controls.Find("pathTextBox", false)[0].Text = path);
+        Ui(() => typeBox.SelectedIndex = typeIndex);
         Answer("Pfad Richtlinie", "OK");
     }
 
