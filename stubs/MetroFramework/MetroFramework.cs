@@ -7,11 +7,11 @@ using System.Windows.Forms;
 
 namespace MetroFramework
 {
-    public enum MetroColorStyle { Default, Black, White, Silver, Blue, Green, Lime, Teal, Orange, Brown, Pink, Magenta, Purple, Red, Yellow }
+    public enum MetroColorStyle { White, Silver, Blue, Green, Orange, Red }
 
-    public enum MetroThemeStyle { Default, Light, Dark }
+    public enum MetroThemeStyle { Light }
 
-    public enum MetroLabelSize { Small, Medium, Tall }
+    public enum MetroLabelSize { Small, Tall }
 
     public static class MetroMessageBox
     {
@@ -56,7 +56,7 @@ namespace MetroFramework.Components
 
 namespace MetroFramework.Forms
 {
-    public enum MetroFormTextAlign { Left, Center, Right }
+    public enum MetroFormTextAlign { Right }
 
     public class MetroForm : Form
     {
