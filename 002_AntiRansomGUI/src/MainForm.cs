@@ -274,13 +274,13 @@ namespace AntiRansomGUI
             UpdateActivateProtectionTile();
             ShowTilesPanel();
 
-            // The flag is cleared only here. Until the activation prompt has been offered once,
-            // HandleOnDisconnected shows no disconnect balloon.
-            if (isFirstConnection && !AntiRansomApp.Instance.IsProtectionActive)
+            // The flag is cleared only here, at the first connection, which offers activation if
+            // protection is off. Until then, HandleOnDisconnected shows no disconnect balloon.
+            if (isFirstConnection)
             {
                 isFirstConnection = false;
 
-                if (GuiUtils.ShowConfirmation(this, "SOLTERIX ANTI RANSOM is nicht aktiv.\r\nMöchten Sie SOLTERIX ANTI RANSOM jetzt aktivieren?", "SOLTERIX ANTI RANSOM aktivieren"))
+                if (!AntiRansomApp.Instance.IsProtectionActive && GuiUtils.ShowConfirmation(this, "SOLTERIX ANTI RANSOM is nicht aktiv.\r\nMöchten Sie SOLTERIX ANTI RANSOM jetzt aktivieren?", "SOLTERIX ANTI RANSOM aktivieren"))
                     ActivateProtection();
             }
 
@@ -295,7 +295,7 @@ namespace AntiRansomGUI
             UpdateActivateProtectionTile();
 
             // No balloon is shown for the disconnected state set during Load, or before the first
-            // prompt.
+            // connection.
             if(!isFirstConnection)
                 ShowNotification("SOLTERIX ANTI RANSOM", "Keine Verbindung zum Dienst!", 5000, ToolTipIcon.Error);
 
@@ -317,7 +317,7 @@ namespace AntiRansomGUI
 
             // During an apply, the UI update and the Explorer restart prompt are skipped. The
             // final state is drawn by the next status event that arrives after applyPolicy is
-            // cleared.
+            // cleared, or by ApplyRules when the apply fails.
             if (applyPolicy)
                 return;
 
@@ -541,6 +541,8 @@ namespace AntiRansomGUI
             {
                 HideProgress();
                 activateProtectionTile.Enabled = true;
+                if (e.Error != null)
+                    GuiUtils.ShowError(this, "Es ist ein Fehler aufgetreten, der Schutz konnte leider nicht deaktiviert werden!\r\n" + e.Error.Message);
             };
 
             deactivateWorker.RunWorkerAsync();
@@ -578,6 +580,7 @@ namespace AntiRansomGUI
                 catch (Exception ex)
                 {
                     log.Error("Error while apply policies.", ex);
+                    throw;
                 }
                 finally
                 {
@@ -588,6 +591,15 @@ namespace AntiRansomGUI
             applyWorker.RunWorkerCompleted += (s, e) =>
             {
                 HideProgress();
+
+                // After a failed apply, the state that the suppressed status events left is drawn
+                // here, as the status handler would draw it.
+                if (e.Error != null)
+                {
+                    HandleProtectionStatusChanged(false);
+                    UpdateApplyRulesTile();
+                    GuiUtils.ShowError(this, "Die Änderungen konnten nicht übernommen werden!\r\n" + e.Error.Message);
+                }
             };
 
             applyWorker.RunWorkerAsync();

@@ -168,6 +168,23 @@ public class GuiTests
 
         Assert.IsTrue(TestSetup.WaitFor(() => !AntiRansomApp.Instance.IsDirty && AntiRansomApp.Instance.IsProtectionActive));
         Assert.IsFalse(Ui(() => applyTile.Visible));
+
+        // With the rule database out of reach, the reactivation fails after the deactivation.
+        AntiRansomApp.Instance.AddPathRule(new PathRule { RuleId = "{3}", ItemData = "/opt/unapplied.exe" });
+        File.Move(databaseFile, databaseFile + ".moved");
+        try
+        {
+            Click(applyTile);
+            Answer("Fehler", "OK");
+        }
+        finally
+        {
+            File.Delete(databaseFile);
+            File.Move(databaseFile + ".moved", databaseFile);
+        }
+
+        Assert.AreEqual("Status: Deaktiviert", Ui(() => form.Text));
+        Assert.AreEqual("Schutz aktivieren", Ui(() => Find<Button>("activateProtectionTile").Text));
     }
 
     [Test, Order(4)]
