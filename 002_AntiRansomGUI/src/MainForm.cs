@@ -321,13 +321,11 @@ namespace AntiRansomGUI
             if (applyPolicy)
                 return;
 
-            string newText = string.Format("Status: {0}", "Aktiv");
-            string newAppNotifyText = string.Format("SOLTERIX ANTI RANSOM ({0})", "aktiv");
             Icon = Resources.application;
             appNotifyIcon.Icon = Resources.anti_ransom_active_32;
             statusPictureBox.Image = Resources.anti_ransom_active_72;
-            Text = newText;
-            appNotifyIcon.Text = newAppNotifyText;
+            Text = "Status: Aktiv";
+            appNotifyIcon.Text = "SOLTERIX ANTI RANSOM (aktiv)";
             statusToolStripMenuItem.Text = Text;
             UpdateActivateProtectionTile();
             Invalidate();
@@ -359,13 +357,11 @@ namespace AntiRansomGUI
             if (applyPolicy)
                 return;
 
-            string newText = string.Format("Status: {0}", "Deaktiviert");
-            string newAppNotifyText = string.Format("SOLTERIX ANTI RANSOM ({0})", "deaktiviert");
             Icon = Resources.application;
             appNotifyIcon.Icon = Resources.anti_ransom_inactive_32;
             statusPictureBox.Image = Resources.anti_ransom_inactive_72;
-            Text = newText;
-            appNotifyIcon.Text = newAppNotifyText;
+            Text = "Status: Deaktiviert";
+            appNotifyIcon.Text = "SOLTERIX ANTI RANSOM (deaktiviert)";
             statusToolStripMenuItem.Text = Text;
             UpdateActivateProtectionTile();
             ShowNotification("SOLTERIX ANTI RANSOM deaktiviert", "Der SOLTERIX ANTI RANSOM Schutz ist nicht aktiv!", 5000, ToolTipIcon.Error);
