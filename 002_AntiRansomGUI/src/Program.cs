@@ -1,7 +1,6 @@
 namespace AntiRansomGUI
 {
     using System;
-    using System.Globalization;
     using System.Reflection;
     using System.Windows.Forms;
     using System.Threading;
@@ -17,7 +16,7 @@ namespace AntiRansomGUI
 
 
         private static string mutexName = 
-             string.Format(CultureInfo.InvariantCulture, "SOLTERIX-AntiRansom-2dfc2c1-5a49-4056-b070-86622a77b147");
+             "SOLTERIX-AntiRansom-2dfc2c1-5a49-4056-b070-86622a77b147";
         /// <summary>
         /// The process only creates or opens the named mutex without taking ownership. Whether it
         /// already existed is the single-instance test. Keeping it in a static field keeps the
