@@ -47,8 +47,8 @@ namespace AntiRansomGUI
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            base.DialogResult = System.Windows.Forms.DialogResult.OK;
-            base.Close();
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         private void PathRulePropertiesForm_Load(object sender, EventArgs e)
